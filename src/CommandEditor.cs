@@ -24,9 +24,6 @@ namespace SceneCreator
             return getRawCommand();
         }
 
-        /// <summary>
-        /// The editor of the command's type.
-        /// </summary>
         public static CommandEditor Create(Command c)
         {
             switch (c.Type)

@@ -107,9 +107,6 @@ namespace SceneCreator
             return unknown;
         }
 
-        /// <summary>
-        /// Writes each command's text on its own line, in list order.
-        /// </summary>
         internal void SaveScene(string path)
         {
             List<string> lines = new List<string>();
