@@ -25,7 +25,7 @@ namespace SceneCreator
             if (mce != null)
                 return true;
             else
-                return base.GetStandardValuesSupported();
+                return base.GetStandardValuesSupported(context);
         }
 
         /// <summary>
@@ -41,8 +41,9 @@ namespace SceneCreator
         public override TypeConverter.StandardValuesCollection
               GetStandardValues(ITypeDescriptorContext context)
         {
-            // Assumes the instance is an McpEditor; any other instance throws here.
+            // Any other instance gets the base converter's list.
             McpEditor mce = context.Instance as McpEditor;
+            if (mce == null) return base.GetStandardValues(context);
             // The Mode operation takes a direction (In or Out); every other operation takes On or
             // Off.
             if(mce.Op==McpOp.Mode)

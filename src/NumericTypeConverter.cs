@@ -149,17 +149,19 @@ namespace SceneCreator
                 {
                     // The starting value is clamped first because NumericUpDown throws when Value
                     // is outside Minimum..Maximum.
-                    NumericUpDown numUpDown = new NumericUpDown() { Size = new Size(60, 120), Minimum = minMax.Min, Maximum = minMax.Max, Increment = minMax.Increment, DecimalPlaces = minMax.DecimalPlaces, Value = (minMax.PutInRange(value)) };
-                    service.DropDownControl(numUpDown);
-                    // Tells the grid the component changed so the new value is picked up after the
-                    // drop-down closes.
-                    context.OnComponentChanged();
+                    using (NumericUpDown numUpDown = new NumericUpDown() { Size = new Size(60, 120), Minimum = minMax.Min, Maximum = minMax.Max, Increment = minMax.Increment, DecimalPlaces = minMax.DecimalPlaces, Value = (minMax.PutInRange(value)) })
+                    {
+                        service.DropDownControl(numUpDown);
+                        // Tells the grid the component changed so the new value is picked up after the
+                        // drop-down closes.
+                        context.OnComponentChanged();
 
 
 
-                    // The picker returns decimal, so it is converted back to the property type
-                    // such as Byte or UInt16.
-                    return Convert.ChangeType(numUpDown.Value, context.PropertyDescriptor.PropertyType);
+                        // The picker returns decimal, so it is converted back to the property type
+                        // such as Byte or UInt16.
+                        return Convert.ChangeType(numUpDown.Value, context.PropertyDescriptor.PropertyType);
+                    }
                 }
             }
             catch { }
