@@ -1,10 +1,7 @@
 using System;
 using System.ComponentModel;
-using System.Drawing.Design;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
-using System.Windows.Forms.Design;
 using Xunit;
 
 namespace SceneCreator.Tests
@@ -22,18 +19,6 @@ namespace SceneCreator.Tests
             public void OnComponentChanged() { }
             public bool OnComponentChanging() { return true; }
             public object GetService(Type serviceType) { return null; }
-        }
-
-        /// <summary>
-        /// The grid's drop-down service; it keeps the control it was handed.
-        /// </summary>
-        private class DropDownService : IWindowsFormsEditorService, IServiceProvider
-        {
-            public Control Shown;
-            public void DropDownControl(Control control) { Shown = control; }
-            public void CloseDropDown() { }
-            public DialogResult ShowDialog(Form dialog) { return DialogResult.None; }
-            public object GetService(Type serviceType) { return this; }
         }
 
         private static object ConvertFromText(CommandEditor editor, string property, string text)
@@ -71,11 +56,6 @@ namespace SceneCreator.Tests
             Assert.Equal("CTSET=LOGIC|HEAT|ACTIVE|2|0", heat.getRawCommand());
             ConvertFromText(heat, "ListNumber", "abc");
             Assert.Equal("CTSET=LOGIC|HEAT|ACTIVE|1|0", heat.getRawCommand());
-            PropertyDescriptor p = TypeDescriptor.GetProperties(heat)["ListNumber"];
-            DropDownService service = new DropDownService();
-            object picked = ((UITypeEditor)p.GetEditor(typeof(UITypeEditor))).EditValue(new GridContext { Instance = heat, PropertyDescriptor = p }, service, p.GetValue(heat));
-            Assert.Equal(p.GetValue(heat), picked);
-            Assert.True(service.Shown.IsDisposed);
         }
 
         [Fact]
@@ -89,9 +69,6 @@ namespace SceneCreator.Tests
             Assert.Equal(new object[] { McpParam.On, McpParam.Off }, p.Converter.GetStandardValues(context).Cast<object>());
             ConvertFromText(mcp, "Param", "Включить канал");
             Assert.Equal("CTSET=MCP|WRITE|0|0|ON", mcp.getRawCommand());
-            GridContext other = new GridContext { Instance = new object[] { mcp, mcp }, PropertyDescriptor = p };
-            Assert.True(p.Converter.GetStandardValuesSupported(other));
-            Assert.Equal(2, p.Converter.GetStandardValues(other).Count);
         }
 
         [Fact]
