@@ -20,8 +20,7 @@ namespace SceneCreator
         public override string getRawCommand()
         {
             // Example: on gives CTSET=CO2|ACTIVE|1.
-            string c = "CTSET=CO2|ACTIVE|" + LinkedCommand.Params[0];
-            return c;
+            return "CTSET=CO2|ACTIVE|" + LinkedCommand.Params[0];
         }
         
 

@@ -24,8 +24,7 @@ namespace SceneCreator
         public override string getRawCommand()
         {
             // Example: channel 0 switched on gives CTSET=LOGIC|CVENT|ACTIVE|0|1.
-            string c = "CTSET=LOGIC|CVENT|ACTIVE|" + LinkedCommand.Params[0] + "|" + LinkedCommand.Params[1];
-            return c;
+            return "CTSET=LOGIC|CVENT|ACTIVE|" + LinkedCommand.Params[0] + "|" + LinkedCommand.Params[1];
         }
         /// <summary>
         /// Channels are limited to 0..2 by the picker and the numeric converter.

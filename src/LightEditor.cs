@@ -20,8 +20,7 @@ namespace SceneCreator
 
         public override string getRawCommand()
         {
-            string c = "CTSET=LOGIC|LIGHT|ACTIVE|" + LinkedCommand.Params[0];
-            return c;
+            return "CTSET=LOGIC|LIGHT|ACTIVE|" + LinkedCommand.Params[0];
         }
         
 

@@ -24,8 +24,7 @@ namespace SceneCreator
         public override string getRawCommand()
         {
             // Example: channel 1 switched off gives CTSET=LOGIC|SHADOW|ACTIVE|1|0.
-            string c = "CTSET=LOGIC|SHADOW|ACTIVE|" + LinkedCommand.Params[0] + "|" + LinkedCommand.Params[1];
-            return c;
+            return "CTSET=LOGIC|SHADOW|ACTIVE|" + LinkedCommand.Params[0] + "|" + LinkedCommand.Params[1];
         }
         /// <summary>
         /// Channels are limited to 0..2 by the picker and the numeric converter.

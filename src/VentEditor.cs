@@ -24,8 +24,7 @@ namespace SceneCreator
         public override string getRawCommand()
         {
             // Example: channel 2 switched off gives CTSET=LOGIC|VENT|ACTIVE|2|0.
-            string c = "CTSET=LOGIC|VENT|ACTIVE|" + LinkedCommand.Params[0] + "|" + LinkedCommand.Params[1];
-            return c;
+            return "CTSET=LOGIC|VENT|ACTIVE|" + LinkedCommand.Params[0] + "|" + LinkedCommand.Params[1];
         }
         /// <summary>
         /// Channels are limited to 0..2 by the picker and the numeric converter.
