@@ -27,7 +27,7 @@ namespace SceneCreator
         /// The picker bounds 0 to 255 match the Byte range, so the picker cannot overflow the
         /// property.
         /// </summary>
-        [Browsable(true), Category("Настройки"), Description("Номер составной команды, которую надо выполнить"), DisplayName("Номер команды"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)),MinMax(0,255,1)]
+        [Browsable(true), Category("Настройки"), Description("Номер составной команды, которую надо выполнить"), DisplayName("Номер команды"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)),MinMax(0,Byte.MaxValue,1)]
         public Byte ListNumber
         {
             get

@@ -44,7 +44,7 @@ namespace SceneCreator
         }
         public bool ShouldSerializeOp() { return false; }
 
-        [Browsable(true), Category("Настройки"), Description("Номер МСР"), DisplayName("Номер МСР"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, 255, 1)]
+        [Browsable(true), Category("Настройки"), Description("Номер МСР"), DisplayName("Номер МСР"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, Byte.MaxValue, 1)]
         public Byte McpNumber
         {
             get
@@ -59,7 +59,7 @@ namespace SceneCreator
         }
         public bool ShouldSerializeMcpNumber() { return false; }
 
-        [Browsable(true), Category("Настройки"), Description("Номер канала МСР"), DisplayName("Номер канала"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, 255, 1)]
+        [Browsable(true), Category("Настройки"), Description("Номер канала МСР"), DisplayName("Номер канала"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, Byte.MaxValue, 1)]
         public Byte ChannelNumber
         {
             get

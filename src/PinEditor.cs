@@ -25,7 +25,7 @@ namespace SceneCreator
             return "CTSET=PIN|" + LinkedCommand.Params[0] + "|" + LinkedCommand.Params[1];
         }
 
-        [Browsable(true), Category("Настройки"), Description("Номер пина"), DisplayName("Номер пина"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, 255, 1)]
+        [Browsable(true), Category("Настройки"), Description("Номер пина"), DisplayName("Номер пина"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, Byte.MaxValue, 1)]
         public Byte ListNumber
         {
             get

@@ -28,7 +28,7 @@ namespace SceneCreator
         /// <summary>
         /// The picker bounds 0 to 65535 match the UInt16 range.
         /// </summary>
-        [Browsable(true), Category("Настройки"), Description("Номер сценария"), DisplayName("Номер сценария"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, 65535, 1)]
+        [Browsable(true), Category("Настройки"), Description("Номер сценария"), DisplayName("Номер сценария"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, UInt16.MaxValue, 1)]
         public UInt16 ListNumber
         {
             get

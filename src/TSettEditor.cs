@@ -29,7 +29,7 @@ namespace SceneCreator
             return "CTSET=LOGIC|TSETT|" + LinkedCommand.Params[0] + "|" + LinkedCommand.Params[1] + "|" + LinkedCommand.Params[2] + "|" + LinkedCommand.Params[3] + "|" + LinkedCommand.Params[4];
         }
 
-        [Browsable(true), Category("Настройки"), Description("Номер секции окон"), DisplayName("Номер секции"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, 255, 1)]
+        [Browsable(true), Category("Настройки"), Description("Номер секции окон"), DisplayName("Номер секции"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, Byte.MaxValue, 1)]
         public Byte ListNumber
         {
             get
@@ -44,7 +44,7 @@ namespace SceneCreator
         }
         public bool ShouldSerializeListNumber() { return false; }
 
-        [Browsable(true), Category("Настройки"), Description("Первая температура открытия секции"), DisplayName("Температура 1"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, 255, 1)]
+        [Browsable(true), Category("Настройки"), Description("Первая температура открытия секции"), DisplayName("Температура 1"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, Byte.MaxValue, 1)]
         public Byte Temperature1
         {
             get
@@ -59,7 +59,7 @@ namespace SceneCreator
         }
         public bool ShouldSerializeTemperature1() { return false; }
 
-        [Browsable(true), Category("Настройки"), Description("Вторая температура открытия секции"), DisplayName("Температура 2"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, 255, 1)]
+        [Browsable(true), Category("Настройки"), Description("Вторая температура открытия секции"), DisplayName("Температура 2"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, Byte.MaxValue, 1)]
         public Byte Temperature2
         {
             get
@@ -74,7 +74,7 @@ namespace SceneCreator
         }
         public bool ShouldSerializeTemperature2() { return false; }
 
-        [Browsable(true), Category("Настройки"), Description("Третья температура открытия секции"), DisplayName("Температура 3"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, 255, 1)]
+        [Browsable(true), Category("Настройки"), Description("Третья температура открытия секции"), DisplayName("Температура 3"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, Byte.MaxValue, 1)]
         public Byte Temperature3
         {
             get
@@ -89,7 +89,7 @@ namespace SceneCreator
         }
         public bool ShouldSerializeTemperature3() { return false; }
 
-        [Browsable(true), Category("Настройки"), Description("Четвёртая температура открытия секции"), DisplayName("Температура 4"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, 255, 1)]
+        [Browsable(true), Category("Настройки"), Description("Четвёртая температура открытия секции"), DisplayName("Температура 4"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, Byte.MaxValue, 1)]
         public Byte Temperature4
         {
             get

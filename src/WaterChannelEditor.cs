@@ -26,7 +26,7 @@ namespace SceneCreator
             return "CTSET=WATER|" + LinkedCommand.Params[0] + "|" + LinkedCommand.Params[1];
         }
 
-        [Browsable(true), Category("Настройки"), Description("Номер канала полива"), DisplayName("Номер канала"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, 255, 1)]
+        [Browsable(true), Category("Настройки"), Description("Номер канала полива"), DisplayName("Номер канала"), TypeConverter(typeof(NumericUpDownTypeConverter)), Editor(typeof(NumericUpDownTypeEditor), typeof(UITypeEditor)), MinMax(0, Byte.MaxValue, 1)]
         public Byte ListNumber
         {
             get
